@@ -57,6 +57,7 @@ public class GameObject
     this.name = name;
     transform = AddComponent<Transform>();
   }
+
   public void SetActive(bool value) => activeSelf = value;
   public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
 
