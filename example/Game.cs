@@ -6,7 +6,7 @@ using UnityEngine;
 public class Game
 {
   public List<GameObject> objects = new();
-  List<Collider> items = new();
+  List<Collider> bodies = new();
   HashSet<(Collider, GameObject)> inside = new();
 
   public Game()
@@ -17,26 +17,26 @@ public class Game
     player.AddComponent<Stikmoveiso>().holdspot = hold;
     Add("Camera", 0).AddComponent<CameraMoveIso>();
     Add("Carrot", 2, true);
-    Bunnybehaviour bunny = Add("Bunny", 4).AddComponent<Bunnybehaviour>();
+    Bunnybehaviour bunny = Add("Bunny", 4, true).AddComponent<Bunnybehaviour>();
     bunny.dispflow = Add("DisplayFlower", 4);
     bunny.rewflow = Add("Flower", 4, true, false);
     bunny.playerz = player;
-    BEEhaviour bee = Add("Bee", 6).AddComponent<BEEhaviour>();
+    BEEhaviour bee = Add("Bee", 6, true).AddComponent<BEEhaviour>();
     bee.disphive = Add("DisplayHive", 6);
     bee.rewhive = Add("BeeHive", 6, true, false);
     bee.playerz = player;
-    Add("Bear", 8).AddComponent<Bearbehaviour>().canv = Add("Canvas", 8, false, false);
+    Add("Bear", 8, true).AddComponent<Bearbehaviour>().canv = Add("Canvas", 8, false, false);
     objects.ForEach(o => o.SendMessage("Start"));
   }
 
-  GameObject Add(string name, float x, bool item = false, bool active = true)
+  GameObject Add(string name, float x, bool body = false, bool active = true)
   {
     GameObject o = new(name);
     o.transform.position = new(x, 0, 0);
     o.SetActive(active);
-    if (item)
+    if (body)
     {
-      items.Add(o.AddComponent<Collider>());
+      bodies.Add(o.AddComponent<Collider>());
       o.AddComponent<Rigidbody>();
     }
     objects.Add(o);
@@ -51,18 +51,18 @@ public class Game
     while (frames-- > 0)
     {
       objects.FindAll(o => o.activeSelf).ForEach(o => o.SendMessage("Update"));
-      foreach (Collider item in items)
+      foreach (Collider body in bodies)
       {
         foreach (GameObject other in objects)
         {
-          Vector3 d = item.transform.position + other.transform.position * -1;
-          if (item.gameObject == other || !item.gameObject.activeSelf || !other.activeSelf || Math.Abs(d.x) > 1 || Math.Abs(d.z) > 1)
+          Vector3 d = body.transform.position + other.transform.position * -1;
+          if (body.gameObject == other || !body.gameObject.activeSelf || !other.activeSelf || Math.Abs(d.x) > 1 || Math.Abs(d.z) > 1)
           {
-            inside.Remove((item, other));
+            inside.Remove((body, other));
           }
           else
           {
-            other.SendMessage(inside.Add((item, other)) ? "OnTriggerEnter" : "OnTriggerStay", item);
+            other.SendMessage(inside.Add((body, other)) ? "OnTriggerEnter" : "OnTriggerStay", body);
           }
         }
       }

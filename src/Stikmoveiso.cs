@@ -75,7 +75,7 @@ public class Stikmoveiso : MonoBehaviour
       PickUp(col);
       waiter();
     }
-    else if (flo > 0 && held == true)
+    else if (flo > 0 && held == true && col.transform.parent == holdspot.transform)
     {
       DropOb(col);
       waiter();

@@ -14,7 +14,6 @@ public record struct Vector3(float x, float y, float z)
   public static readonly Vector3 zero;
   public static Vector3 operator *(Vector3 v, float f) => new(v.x * f, v.y * f, v.z * f);
   public static Vector3 operator +(Vector3 a, Vector3 b) => new(a.x + b.x, a.y + b.y, a.z + b.z);
-  public override string ToString() => $"({x:0.##}, {y:0.##}, {z:0.##})";
 }
 
 public static class Quaternion
@@ -87,7 +86,7 @@ public class Component
 
 public class Transform : Component
 {
-  Transform parent;
+  public Transform parent;
   Vector3 local;
   Vector3 origin => parent?.position ?? Vector3.zero;
   public N.Quaternion rotation = N.Quaternion.Identity;

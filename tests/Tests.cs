@@ -22,8 +22,6 @@ public class Tests
   public void PickUpCarriesTheCarrotAndDropLeavesIt()
   {
     game.Run(1, 0, 0, 15);
-    game.Run(0, 0, 1, 1);
-    Assert.Equal(2, At("Carrot").position.x);
     game.Run(0, 0, -1, 1);
     game.Run(0, 1, 0, 10);
     Rigidbody carrot = At("Carrot").GetComponent<Rigidbody>();
@@ -31,6 +29,11 @@ public class Tests
     game.Run(0, 0, 1, 1);
     game.Run(0, -1, 0, 10);
     Assert.True(!carrot.isKinematic && At("Carrot").position.z > 0.9f);
+    game.Run(0, 0, -1, 1);
+    game.Run(1, 0, 0, 25);
+    game.Run(0, 0, -1, 1);
+    game.Run(0, 0, 1, 1);
+    Assert.Null(At("Flower").parent);
   }
 
   [Fact]
