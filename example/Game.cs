@@ -1,6 +1,4 @@
 // Plays the engine's part.
-using System;
-using System.Collections.Generic;
 using UnityEngine;
 
 public class Game

@@ -1,7 +1,4 @@
 // A stand-in for the Unity engine.
-using System;
-using System.Collections.Generic;
-using System.Linq;
 using System.Reflection;
 using N = System.Numerics;
 
