@@ -65,23 +65,23 @@ public class Stikmoveiso : MonoBehaviour
 
   void OnTriggerStay(Collider col)
   {
-    float flo;
+    float pickUp;
 
-    flo = Input.GetAxis("Pick Up");
+    pickUp = Input.GetAxis("Pick Up");
 
     // Runs every physics step while overlapping; a negative axis picks up, a positive one drops.
-    if (flo < 0 && held == false)
+    if (pickUp < 0 && held == false)
     {
       PickUp(col);
       waiter();
     }
-    else if (flo > 0 && held == true && col.transform.parent == holdspot.transform)
+    else if (pickUp > 0 && held == true && col.transform.parent == holdspot.transform)
     {
       DropOb(col);
       waiter();
       held = false;
     }
-    Debug.Log(flo);
+    Debug.Log(pickUp);
 
   }
   IEnumerator waiter()
